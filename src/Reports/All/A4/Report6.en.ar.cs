@@ -341,7 +341,7 @@ public class Report6enar : ReportClass
 /// Cache factory for the bilingual layout. It returns a new Report6enar each time it is called.
 /// </summary>
 [ToolboxBitmap(typeof(ExportOptions), "report.bmp")]
-public class CachedReport6enar : Component, ICachedReport
+public class CachedReport6enar : System.ComponentModel.Component, ICachedReport
 {
   public CachedReport6enar() : base()
   {}

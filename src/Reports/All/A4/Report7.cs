@@ -340,7 +340,7 @@ public class Report7 : ReportClass
 /// state of its own.
 /// </summary>
 [ToolboxBitmap(typeof(ExportOptions), "report.bmp")]
-public class CachedReport7 : Component, ICachedReport
+public class CachedReport7 : System.ComponentModel.Component, ICachedReport
 {
   public CachedReport7() : base()
   {}
