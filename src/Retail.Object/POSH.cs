@@ -81,7 +81,7 @@ namespace Retail.Object
     }
 
     /// <summary>
-    /// 고객 (a customer of a sale or of a sales payment)
+    /// 고객 (the customer of a sale, a quotation or a sales payment)
     /// </summary>
     [Serializable]
     public class Customer

@@ -133,13 +133,19 @@ namespace Retail.Printing.Tests
             using (CrystalReportService service = Generate(Layout, "PDF"))
                 service.Print(2);
 
-            string printed = null;
-            for (int i = 0; i < 120 && printed == null; i++, Thread.Sleep(500))
-                printed = new DirectoryInfo("/var/spool/cups-pdf/out").GetFiles("*.pdf").Where(m => m.LastWriteTime >= start.AddSeconds(-1)).Select(m => m.FullName).FirstOrDefault();
-            Assert.NotNull(printed);
-            Thread.Sleep(1000);
-            using (PdfDocument document = PdfDocument.Open(printed))
-                Assert.Equal(2, document.NumberOfPages);
+            // cups-pdf writes to the folder that .ci/setup gives it; a file still being written fails to open.
+            string text = null;
+            for (int i = 0; i < 120 && text == null; i++, Thread.Sleep(500))
+            {
+                try
+                {
+                    text = new DirectoryInfo("/var/spool/cups-pdf/out").GetFiles("*.pdf").Where(m => m.LastWriteTime >= start.AddSeconds(-1)).Select(m => Text(m.FullName)).FirstOrDefault();
+                }
+                catch (Exception)
+                {
+                }
+            }
+            Assert.Equal(2, text.Split('\n').Count(m => m.Contains("CompanyName: Acme Stores")));
         }
 
         [Fact]

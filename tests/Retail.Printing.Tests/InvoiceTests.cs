@@ -91,7 +91,7 @@ namespace Retail.Printing.Tests
             QuotationPurchaseOrder quotation = new QuotationPurchaseOrder
             {
                 PONumber = "Q1", NetAmount = 10m, Tax = 0.505m, DiscountAmount = 1m, TotalAmount = "10.5",
-                customer = new QuotationCustomer { FirstName = "Ann", LastName = "Lee", Address1 = "Road 3" },
+                customer = new Customer { FirstName = "Ann", LastName = "Lee", Address1 = "Road 3" },
                 PurchaseOrderDetailList = { new QuotationPurchaseOrderDetail { Item_CODE = "T1", Price = 2m, Amount = 4m }, new QuotationPurchaseOrderDetail { Item_CODE = "T2", Price = 6m, Amount = 6m } }
             };
 

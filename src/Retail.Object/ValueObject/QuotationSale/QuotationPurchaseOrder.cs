@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Retail.Object;
 
 namespace Retail.Object.ValueObject.QuotationSale
 {
@@ -20,7 +21,7 @@ namespace Retail.Object.ValueObject.QuotationSale
         /// <summary>
         /// 고객, null when the quotation has none.
         /// </summary>
-        public QuotationCustomer customer { get; set; }
+        public Customer customer { get; set; }
         public List<QuotationPurchaseOrderDetail> PurchaseOrderDetailList { get; set; } = new List<QuotationPurchaseOrderDetail>();
         #endregion
     }
@@ -40,23 +41,6 @@ namespace Retail.Object.ValueObject.QuotationSale
         public decimal DiscountAmount { get; set; }
         public decimal Tax { get; set; }
         public decimal Amount { get; set; }
-        #endregion
-    }
-
-    /// <summary>
-    /// 견적 고객 (the customer of a quotation)
-    /// </summary>
-    [Serializable]
-    public class QuotationCustomer
-    {
-        #region - Property -
-        public string FirstName { get; set; }
-        public string LastName { get; set; }
-        public string Phone { get; set; }
-        public string Mobile { get; set; }
-        public string Mail { get; set; }
-        public string Address { get; set; }
-        public string Address1 { get; set; }
         #endregion
     }
 }
