@@ -62,8 +62,6 @@ namespace DevExpress.Utils
 
         internal void Apply()
         {
-            if (Options == null)
-                return;
             if (Options.UseFont && font != null)
                 control.Font = font;
             if (Options.UseImage && control is ButtonBase button)
