@@ -86,7 +86,9 @@ namespace Retail.Printing
         {
             // This is the only place report is assigned; ExportToPDF and Print need GenerateReport
             // to have run first. SetMargins, SetDataSources and SetReportParameters must be called
-            // before this to take effect.
+            // before this to take effect. A report generated before is released first.
+            report?.Close();
+            report?.Dispose();
             report = new ReportClass();
             report.FileName = ReportPath;
             report.Load(ReportPath);
@@ -139,11 +141,11 @@ namespace Retail.Printing
                     }
                     else if (param.Name == "IsRtl" && param.ReportName == "CompanyInfo")
                     {
-                        report.SetParameterValue(param.Name, false);
+                        report.SetParameterValue(param.Name, false, param.ReportName);
                     }
                     else if (param.Name == "IsRtl" && param.ReportName == "CompanyInfo2")
                     {
-                        report.SetParameterValue(param.Name, true);
+                        report.SetParameterValue(param.Name, true, param.ReportName);
                     }
                 }
             }
@@ -164,7 +166,7 @@ namespace Retail.Printing
             }
             if (showSaveDialog)
             {
-                System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+                using System.Windows.Forms.SaveFileDialog saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
                 saveFileDialog1.Filter = "PDF File|*.pdf";
                 saveFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 // Cancelling the dialog exports nothing; a path passed in is replaced by the

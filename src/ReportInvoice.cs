@@ -365,7 +365,7 @@ public class ReportInvoice
 			PurchasePayment purchasePayment = new PurchasePayment
 			{
 				No = ConvertUtil.Instance.ToString(num++),
-				PurchaseDate = "2022-01-01",
+				PurchaseDate = BizUtil.Instance.ConvertBillDate(salesPaymentDetails.BillDate).ToShortDateString(),
 				PONumber = salesPaymentDetails.BillNumber,
 				PaidAmount = ConvertUtil.Instance.RoundAmount(salesPaymentDetails.Amount, LoginSystem.Instance.AmountPointCount, LoginSystem.Instance.RountType1),
 				PurchaseAmount = ConvertUtil.Instance.RoundAmount(salesPaymentDetails.TotalAmount, LoginSystem.Instance.AmountPointCount, LoginSystem.Instance.RountType1),
@@ -705,7 +705,7 @@ public class ReportInvoice
 		});
 		reportInvoice.PurchasePayments.Add(new PurchasePayment
 		{
-			No = "1",
+			No = "2",
 			PurchaseDate = DateTime.Now.AddDays(-20.0).ToShortDateString(),
 			PONumber = "V68080",
 			PaidAmount = ConvertUtil.Instance.RoundAmount(30.0, LoginSystem.Instance.AmountPointCount, LoginSystem.Instance.RountType1),

@@ -69,6 +69,10 @@ namespace Retail.Object
     {
         #region - Property -
         public string BillNumber { get; set; }
+        /// <summary>
+        /// 전표일자 (yyyyMMdd)
+        /// </summary>
+        public string BillDate { get; set; }
         public decimal TotalAmount { get; set; }
         public decimal Amount { get; set; }
         public decimal RemainingAmount { get; set; }

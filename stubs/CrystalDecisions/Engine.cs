@@ -154,16 +154,17 @@ namespace CrystalDecisions.CrystalReports.Engine
             loaded = true;
         }
 
-        /// <summary>
-        /// Gives the value to the first parameter of that name, in ParameterFields order, that has
-        /// none yet, or else to the first of that name.
-        /// </summary>
+        /// <summary>Gives the value to the main report's parameter of that name; fails when it has none.</summary>
         public void SetParameterValue(string name, object value)
         {
-            List<ParameterField> fields = ParameterFields.Where(m => m.Name == name).ToList();
-            ParameterField field = fields.FirstOrDefault(m => !m.HasValue) ?? fields.First();
+            SetParameterValue(name, value, "");
+        }
+
+        /// <summary>Gives the value to the parameter of that name in the named subreport, or "" for the main report.</summary>
+        public void SetParameterValue(string name, object value, string subreport)
+        {
+            ParameterField field = ParameterFields.First(m => m.Name == name && m.ReportName == subreport);
             field.Value = value;
-            field.HasValue = true;
         }
 
         /// <summary>The report as plain text lines.</summary>

@@ -53,8 +53,6 @@ namespace CrystalDecisions.Shared
 
         public string ReportName { get; internal set; } = "";
 
-        internal bool HasValue;
-
         internal object Value;
     }
 

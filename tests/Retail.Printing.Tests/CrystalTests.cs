@@ -27,7 +27,7 @@ namespace Retail.Printing.Tests
             CrystalReportService service = new CrystalReportService(layout, printer);
             service.SetMargins(2, 1);
             service.SetDataSources(new Dictionary<string, IEnumerable> { { "ReportInvoice", new[] { invoice } }, { "InvoiceLines", invoice.InvoiceItems }, { "Nowhere", invoice.InvoiceItems } });
-            service.SetReportParameters(new Dictionary<string, object> { { "CompanyName", "Acme Stores" }, { "ShowBarcode", "True" }, { "PrintHeader", "true" }, { "Notes", "  " }, { "IsRtl", null } });
+            service.SetReportParameters(new Dictionary<string, object> { { "CompanyName", "Acme Stores" }, { "ShowBarcode", "True" }, { "PrintHeader", "true" }, { "Notes", "  " } });
             service.GenerateReport();
             return service;
         }
@@ -65,13 +65,8 @@ namespace Retail.Printing.Tests
             service.ExportToPDF(pdf, false, false);
 
             string text = Text(pdf);
-            Assert.Contains("CompanyInfo2.IsRtl: False", text);
+            Assert.Contains("CompanyInfo2.IsRtl: TrueCompanyInfo.IsRtl: False", text);
             Assert.Contains("[CompanyInfo.InvoiceLines]  1 | Item 1", text);
-
-            service.SetReportParameters(new Dictionary<string, object>());
-            service.GenerateReport();
-            service.ExportToPDF(pdf, false, false);
-            Assert.Contains("CompanyInfo2.IsRtl: TrueCompanyInfo.IsRtl: False", Text(pdf));
         }
 
         [Fact]

@@ -143,12 +143,13 @@ namespace Retail.Printing.Tests
             {
                 HNO = "SP1", HDATE = "20261203", MemberName = "John", TotalAmount = 99m,
                 Customer = new Customer { FirstName = "Ann", LastName = "Lee", Address = " " },
-                SalesPaymentDetailList = { new SalesPaymentDetails { BillNumber = "B1", Amount = 30m, TotalAmount = 40m, RemainingAmount = remaining }, new SalesPaymentDetails { BillNumber = "B2", Amount = 20m, TotalAmount = 20m } }
+                SalesPaymentDetailList = { new SalesPaymentDetails { BillNumber = "B1", BillDate = "20261120", Amount = 30m, TotalAmount = 40m, RemainingAmount = remaining }, new SalesPaymentDetails { BillNumber = "B2", BillDate = "20261125", Amount = 20m, TotalAmount = 20m } }
             };
 
             Assert.Equal(totalPaid, invoice.TotalPaid);
             Assert.Equal(remaining.ToString(), invoice.TotalRemaining);
             Assert.Equal("1 2", string.Join(" ", invoice.PurchasePayments.Select(m => m.No)));
+            Assert.Equal(new DateTime(2026, 11, 25).ToShortDateString(), invoice.PurchasePayments[1].PurchaseDate);
             Assert.Equal(new[] { "Ann Lee", "" }, new[] { invoice.InvoiceCustomer.CustomerName, invoice.InvoiceCustomer.CustomerAddress });
         }
 
